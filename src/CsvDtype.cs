@@ -96,12 +96,12 @@ namespace CsvViewer
             if ("SA".Equals(p_area) && "DT".Equals(p_dtype))
             {
                 // データ型(日付)の場合
-                return p_definfo_dt.Select("SearchKey = true And ( DType <> 0 And DType <> 1 ) ");
+                return p_definfo_dt.Select("SearchKey = true And ( DType <> 0 And DType <> 1 ) ", "no asc");
             }
             else if ("SA".Equals(p_area) && "SN".Equals(p_dtype))
             {
                 // データ型(文字・数値)の場合
-                return p_definfo_dt.Select("SearchKey = true And ( DType = 0 or DType = 1 ) ");
+                return p_definfo_dt.Select("SearchKey = true And ( DType = 0 or DType = 1 ) ", "no asc");
             }
             else
             {

@@ -553,7 +553,8 @@ namespace CsvViewer
                 scr_search_cbx[i].DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
                 scr_search_cbx[i].Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
                 scr_search_cbx[i].FormattingEnabled = true;
-                scr_search_cbx[i].TextChanged += scr_search_cbx_TextChanged;
+                // DropDownListの選択ではMonoがTextChangedを発生させないため、SelectedIndexChangedで受ける
+                scr_search_cbx[i].SelectedIndexChanged += scr_search_cbx_TextChanged;
                 // The operator list depends on Dtype. Its empty first entry means "no condition".
                 scr_search_cbx[i].Items.AddRange(_csvdtype.CompOpeString((int)workrows[i]["Dtype"]));
                 scr_search_cbx[i].Width = 140;
