@@ -305,6 +305,9 @@ namespace CsvViewer
             this.DType_dgv.Size = new System.Drawing.Size(974, 529);
             this.DType_dgv.TabIndex = 13;
             this.DType_dgv.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DType_dgv_CellPainting);
+            this.DType_dgv.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DType_dgv_CellFormatting);
+            this.DType_dgv.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DType_dgv_DataError);
+            this.DType_dgv.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DType_dgv_EditingControlShowing);
             // 
             // groupBox1
             // 

@@ -117,6 +117,8 @@ namespace CsvViewer
             SearchKey.HeaderText = "検索キー指定";
             SearchKey.Name = "SearchKey";
             SearchKey.Width = 120;
+            // 保存・読込で真偽値のまま扱う（Monoは文字列の"True"をチェック表示しないため）
+            SearchKey.ValueType = typeof(bool);
             DType_dgv.Columns.Add(SearchKey);
             DType = new DataGridViewComboBoxColumn();
             DType.FillWeight = (float)300;
@@ -146,6 +148,7 @@ namespace CsvViewer
             DetailDisp.Resizable = DataGridViewTriState.True;
             DetailDisp.SortMode = DataGridViewColumnSortMode.Automatic;
             DetailDisp.Width = 85;
+            DetailDisp.ValueType = typeof(bool);
             DType_dgv.Columns.Add(DetailDisp);
 
             DType_dgv.Columns.Add("Title_Str", "見出しテキスト");
@@ -788,6 +791,55 @@ namespace CsvViewer
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// データ種類の編集開始時、セルの値の項目を選択し、編集するセルを記録する
+        /// （Monoは編集用コンボボックスの選択をセルの値に合わせないため）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DType_dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox cbx = e.Control as ComboBox;
+            if (cbx != null && "DType".Equals(DType_dgv.CurrentCell.OwningColumn.Name))
+            {
+                DataRow[] selectrow = this._csvdtype.DType_dt.Select(string.Format("Value = {0}", DType_dgv.CurrentCell.Value));
+                cbx.SelectedIndex = this._csvdtype.DType_dt.Rows.IndexOf(selectrow[0]);
+                cbx.Tag = DType_dgv.CurrentCell;
+            }
+        }
+
+        /// <summary>
+        /// データ種類の選択を確定できない場合（Monoはコンボボックスの選択を値に変換しない）
+        /// 編集中のセルなら選択中の項目の値をセルに設定して編集を終える
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DType_dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            ComboBox cbx = DType_dgv.EditingControl as ComboBox;
+            DataRowView selected = (cbx == null) ? null : cbx.SelectedItem as DataRowView;
+            if (selected != null && cbx.Tag == DType_dgv.CurrentCell)
+            {
+                DType_dgv[e.ColumnIndex, e.RowIndex].Value = selected["Value"];
+                DType_dgv.CancelEdit();
+            }
+        }
+
+        /// <summary>
+        /// データ種類を表示名で表示する（Monoは値のまま表示するため）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DType_dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is int && "DType".Equals(DType_dgv.Columns[e.ColumnIndex].Name))
+            {
+                e.Value = this._csvdtype.DType_dt.Select(string.Format("Value = {0}", e.Value))[0]["Display"];
+                e.FormattingApplied = true;
+            }
+        }
+
         // CSV定義情報　要素描画
         private void DType_dgv_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {

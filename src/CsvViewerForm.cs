@@ -1078,6 +1078,19 @@ namespace CsvViewer
             return tmp_str;
         }
 
+        //フォーム名   ：List・一覧
+        //プロシージャ ：bindingNavigatorPositionItem_KeyDown
+        //概要         ：位置ボックスでEnter押下時、入力した位置の行へ移動する
+        //特記事項     ：MonoのBindingNavigatorは位置ボックスの入力を扱わないため
+        private void bindingNavigatorPositionItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            int tmp_pos;
+            if (e.KeyCode == Keys.Enter && _bds != null && int.TryParse(bindingNavigatorPositionItem.Text, out tmp_pos))
+            {
+                _bds.Position = tmp_pos - 1;
+            }
+        }
+
         private void help_btn_Click(object sender, EventArgs e)
         {
             CsvViewerHelpForm chf = new CsvViewerHelpForm();

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace CsvViewer
@@ -24,7 +25,22 @@ namespace CsvViewer
         internal void DGV_AutoSizeSet(DataGridView p_dgv)
         {
             p_dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-            p_dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+            // 行の高さは各セルの表示文字列の高さに上下の余白(4)を加えた値にする
+            // （MonoのAutoResizeRowsは余白を含まず、文字が描画されない高さになるため）
+            // 検索で作り直される行も同じ高さになるよう、RowTemplateにも設定する
+            int maxheight = p_dgv.RowTemplate.Height;
+            foreach (DataGridViewRow row in p_dgv.Rows)
+            {
+                int height = row.MinimumHeight;
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    DataGridViewCellStyle style = cell.InheritedStyle;
+                    height = Math.Max(height, TextRenderer.MeasureText(Convert.ToString(cell.FormattedValue), style.Font).Height + style.Padding.Vertical + 4);
+                }
+                row.Height = height;
+                maxheight = Math.Max(maxheight, height);
+            }
+            p_dgv.RowTemplate.Height = maxheight;
         }
     }
 }

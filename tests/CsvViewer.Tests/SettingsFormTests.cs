@@ -171,6 +171,16 @@ namespace CsvViewer.Tests
 
             Assert.Equal(9, ((DataTable)((DataGridViewComboBoxColumn)dgv.Columns["DType"]).DataSource).Rows.Count);
             Assert.Equal(new object[] { "", "asc", "desc" }, ((DataGridViewComboBoxColumn)dgv.Columns["Col_Sort"]).Items.Cast<object>().ToArray());
+            dgv.Rows[1].Cells["DType"].Value = 1;
+            dgv.CurrentCell = dgv.Rows[1].Cells["DType"];
+            dgv.BeginEdit(true);
+            Assert.Equal(1, dgv.Rows[1].Cells["DType"].Value);
+            dgv.CurrentCell = dgv.Rows[2].Cells["DType"];
+            dgv.BeginEdit(true);
+            ((ComboBox)dgv.EditingControl).SelectedIndex = 2;
+            dgv.EndEdit();
+            Assert.Equal(2, dgv.Rows[2].Cells["DType"].Value);
+            Assert.Equal("年月日", dgv.Rows[2].Cells["DType"].FormattedValue);
 
             click("KeyAlltrue_btn");
             Assert.All(Ui.Column(_form, "SearchKey"), v => Assert.Equal(true, v));
@@ -243,8 +253,8 @@ namespace CsvViewer.Tests
                 Assert.Equal("テスト_読込", Ui.C<TextBox>(_form, "definitioninfo_tbx").Text);
                 Assert.Equal(new object[] { "id", "name", "day" }, Ui.Column(_form, "ColInfo"));
                 Assert.Equal(new object[] { 1, 0, 2 }, Ui.Column(_form, "DType"));
-                Assert.Equal(new[] { true, false, false }, Ui.Column(_form, "SearchKey").Select(Convert.ToBoolean));
-                Assert.Equal(new[] { false, false, true }, Ui.Column(_form, "DetailDisp").Select(Convert.ToBoolean));
+                Assert.Equal(new object[] { true, false, false }, Ui.Column(_form, "SearchKey"));
+                Assert.Equal(new object[] { false, false, true }, Ui.Column(_form, "DetailDisp"));
                 Assert.Equal("desc", Ui.Column(_form, "Col_Sort")[0]);
                 Assert.Equal(1, Ui.Column(_form, "Col_SortOrder")[0]);
                 Assert.Equal(new object[] { "列1", "列2", "列3" }, Ui.Column(_form, "Title_Str"));
