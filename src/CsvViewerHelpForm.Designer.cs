@@ -33,6 +33,7 @@ namespace CsvViewer
             this.setting_tbx = new System.Windows.Forms.TextBox();
             this.data_tpg = new System.Windows.Forms.TabPage();
             this.data_tbx = new System.Windows.Forms.TextBox();
+            this.close_btn = new System.Windows.Forms.Button();
             this.help_tab.SuspendLayout();
             this.setting_tpg.SuspendLayout();
             this.data_tpg.SuspendLayout();
@@ -47,7 +48,7 @@ namespace CsvViewer
             this.help_tab.Location = new System.Drawing.Point(0, 0);
             this.help_tab.Name = "help_tab";
             this.help_tab.SelectedIndex = 0;
-            this.help_tab.Size = new System.Drawing.Size(800, 500);
+            this.help_tab.Size = new System.Drawing.Size(800, 470);
             this.help_tab.TabIndex = 0;
             // 
             // setting_tpg
@@ -115,12 +116,26 @@ namespace CsvViewer
                 "・ナビゲーターで先頭／前／次／最後へ移動し、位置を入力して移動できます。\r\n" +
                 "・件数が幅高さ自動調整停止件数を超えると、列幅は150で固定になります。";
             // 
+            // close_btn
+            // 
+            this.close_btn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.close_btn.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.close_btn.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.close_btn.Location = new System.Drawing.Point(0, 470);
+            this.close_btn.Name = "close_btn";
+            this.close_btn.Size = new System.Drawing.Size(800, 30);
+            this.close_btn.TabIndex = 1;
+            this.close_btn.Text = "閉じる";
+            this.close_btn.UseVisualStyleBackColor = true;
+            // 
             // CsvViewerHelpForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.close_btn;
             this.ClientSize = new System.Drawing.Size(800, 500);
             this.Controls.Add(this.help_tab);
+            this.Controls.Add(this.close_btn);
             this.Name = "CsvViewerHelpForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "CSVビューアー【ヘルプ】";
@@ -140,5 +155,6 @@ namespace CsvViewer
         private System.Windows.Forms.TextBox setting_tbx;
         private System.Windows.Forms.TabPage data_tpg;
         private System.Windows.Forms.TextBox data_tbx;
+        private System.Windows.Forms.Button close_btn;
     }
 }
