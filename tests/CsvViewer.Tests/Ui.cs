@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
-using CsvViewer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
