@@ -16,6 +16,9 @@ namespace CsvViewer
         {
             p_dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             p_dgv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+            // 自動調整しない件数でも文字が描画されるよう、行の高さをセルのフォントの文字の高さに上下の余白(4)を加えた値以上にする
+            DataGridViewCellStyle style = p_dgv.DefaultCellStyle;
+            p_dgv.RowTemplate.Height = Math.Max(p_dgv.RowTemplate.Height, TextRenderer.MeasureText("あ", style.Font).Height + style.Padding.Vertical + 4);
         }
 
         /// <summary>

@@ -107,6 +107,9 @@ namespace CsvViewer.Tests
                 DataGridView list = Ui.C<DataGridView>(f, "scr_list_dgv");
                 Assert.Equal(1001, list.Rows.Count);
                 Assert.All(list.Columns.Cast<DataGridViewColumn>(), c => Assert.Equal(150, c.Width));
+                // Mono draws a cell's text only in a row at least 4 px higher than the text
+                int text = TextRenderer.MeasureText("x", list.DefaultCellStyle.Font).Height;
+                Assert.All(list.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Height >= text + 4));
             });
         }
 
