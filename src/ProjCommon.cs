@@ -16,9 +16,8 @@ namespace CsvViewer
         {
             p_dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             p_dgv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
-            // 自動調整しない件数でも文字が描画されるよう、行の高さをセルのフォントの文字の高さに上下の余白(4)を加えた値以上にする
-            DataGridViewCellStyle style = p_dgv.DefaultCellStyle;
-            p_dgv.RowTemplate.Height = Math.Max(p_dgv.RowTemplate.Height, TextRenderer.MeasureText("あ", style.Font).Height + style.Padding.Vertical + 4);
+            // 自動調整しない件数でも文字が描画されるよう、行の高さを1行の文字が描画される高さ以上にする
+            p_dgv.RowTemplate.Height = Math.Max(p_dgv.RowTemplate.Height, getRowHeight("あ", p_dgv.DefaultCellStyle));
         }
 
         /// <summary>
@@ -28,7 +27,7 @@ namespace CsvViewer
         internal void DGV_AutoSizeSet(DataGridView p_dgv)
         {
             p_dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-            // 行の高さは各セルの表示文字列の高さに上下の余白(4)を加えた値にする
+            // 行の高さは各セルの表示文字列が描画される高さにする
             // （MonoのAutoResizeRowsは余白を含まず、文字が描画されない高さになるため）
             // 検索で作り直される行も同じ高さになるよう、RowTemplateにも設定する
             int maxheight = p_dgv.RowTemplate.Height;
@@ -37,13 +36,24 @@ namespace CsvViewer
                 int height = row.MinimumHeight;
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    DataGridViewCellStyle style = cell.InheritedStyle;
-                    height = Math.Max(height, TextRenderer.MeasureText(Convert.ToString(cell.FormattedValue), style.Font).Height + style.Padding.Vertical + 4);
+                    height = Math.Max(height, getRowHeight(Convert.ToString(cell.FormattedValue), cell.InheritedStyle));
                 }
                 row.Height = height;
                 maxheight = Math.Max(maxheight, height);
             }
             p_dgv.RowTemplate.Height = maxheight;
+        }
+
+        /// <summary>
+        /// 文字列が描画される行の高さを求める
+        /// （Monoは文字の高さに上下の余白(4)を加えた高さ未満の行に文字を描画しない）
+        /// </summary>
+        /// <param name="p_text">表示文字列</param>
+        /// <param name="p_style">セルのスタイル</param>
+        /// <returns>行の高さ</returns>
+        private int getRowHeight(string p_text, DataGridViewCellStyle p_style)
+        {
+            return TextRenderer.MeasureText(p_text, p_style.Font).Height + p_style.Padding.Vertical + 4;
         }
     }
 }
