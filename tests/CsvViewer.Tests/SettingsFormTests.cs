@@ -111,6 +111,8 @@ namespace CsvViewer.Tests
         {
             string csv = Ui.Csv("refer.csv", "x,y\n1,2\n");
             _form = Ui.OpenSettings();
+            // The dialog starts in the folder box's folder, not in the one Mono remembers (it may be gone)
+            Ui.C<TextBox>(_form, "Folder_Tbx").Text = Path.GetTempPath();
 
             Ui.Dialog(() => Ui.C<Button>(_form, "Refer_btn").PerformClick(), dlg =>
             {
