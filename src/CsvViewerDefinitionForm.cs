@@ -392,7 +392,8 @@ namespace CsvViewer
         private void Regist_btn_Click(object sender, EventArgs e)
         {                                    
             // Nothing is saved when the column grid has no rows or the definition name is empty.
-            // The name becomes the XML file name with no further check on its characters.
+            // The name becomes the XML file name. A name that cannot be a file name fails to save,
+            // and the error is shown in a message.
             if ((DType_dgv != null)            &&
                 (0 < DType_dgv.RowCount)       &&
                 !string.Empty.Equals(definitioninfo_tbx.Text))
@@ -439,11 +440,21 @@ namespace CsvViewer
                     }
 
                     // FileMode.Create overwrites a definition that already has the same name.
-                    using (FileStream fs = new FileStream(infPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                    try
                     {
-                        XmlSerializer ser = new XmlSerializer(defInfo.GetType());
-                        ser.Serialize(fs, defInfo);
-                    }                    
+                        using (FileStream fs = new FileStream(infPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                        {
+                            XmlSerializer ser = new XmlSerializer(defInfo.GetType());
+                            ser.Serialize(fs, defInfo);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(string.Format("定義情報の保存に失敗しました:{0}", ex.Message), 
+                                        "エラー", 
+                                        MessageBoxButtons.OK, 
+                                        MessageBoxIcon.Error);
+                    }
                 }
 
                 this.getDefInfoList();
@@ -766,7 +777,7 @@ namespace CsvViewer
         {
             // Column headers are drawn in the lower half of their cell. Row headers show the row
             // index + 1 in place of the default glyph.
-            DType_dgv.TopLeftHeaderCell.Value = "No.";
+            CsvInfo_dgv.TopLeftHeaderCell.Value = "No.";
 
             if (e.RowIndex == -1 && e.ColumnIndex > -1)
             {
@@ -984,6 +995,7 @@ namespace CsvViewer
                                                       charcd);
 
             CsvViewer_frm.ShowDialog();
+            CsvViewer_frm.Dispose();
         }
         
         /// <summary>
@@ -1048,6 +1060,7 @@ namespace CsvViewer
             Form CsvHelp_frm = new CsvViewerHelpForm();
             ((CsvViewerHelpForm)CsvHelp_frm).setPage(0);
             CsvHelp_frm.ShowDialog();
+            CsvHelp_frm.Dispose();
         }
     }
 }

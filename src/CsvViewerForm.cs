@@ -307,7 +307,7 @@ namespace CsvViewer
             int tmp_width = 10;
             int tmp_height = 0;
 
-            DataRow[] selectrows = _Definfo_dt.Select("SearchKey = true");
+            DataRow[] selectrows = _Definfo_dt.Select("SearchKey = true", "no asc");
             for (int i = 0; i < selectrows.Length; i++)
             {
                 
@@ -1097,6 +1097,7 @@ namespace CsvViewer
             // The help form opens at page 1 as a modal dialog.
             chf.setPage(1);
             chf.ShowDialog();
+            chf.Dispose();
         }
 
     }

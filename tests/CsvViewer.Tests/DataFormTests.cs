@@ -116,17 +116,36 @@ namespace CsvViewer.Tests
         [Fact]
         public void Search_InputsStandBesideTheirLabels()
         {
-            Ui.EnterFile(_settings, Ui.Csv("mixed.csv", "no,name,price,memo\n1,b,300,x\n2,a,100,y\n3,c,200,z\n"));
-            Define(true, 1, true, false, 0, true, false, 1, true, false, 0, true, false);
+            string csv = Ui.Csv("mixed.csv", "no,name,day,price,memo\n1,b,2020/01/01,300,x\n2,a,2020/01/02,100,y\n3,c,2020/01/03,200,z\n");
+            Ui.EnterFile(_settings, csv);
+            Define(true, 1, true, false, 0, true, false, 2, true, false, 1, true, false, 0, true, false);
+            Action<CsvViewerForm> inputsBesideLabels = f =>
+            {
+                Panel pnl = Ui.C<Panel>(f, "scr_search_pnl");
+                foreach (Label lbl in Ui.F<Label[]>(f, "scr_search_lbl"))
+                {
+                    Control beside = pnl.Controls.Cast<Control>().Single(b => !(b is Label) && b.Top == lbl.Top && b.Left == lbl.Right);
+                    Assert.Equal(lbl.Tag, beside.Tag);
+                }
+            };
+
+            // 定義の行の並びが表示順（no）と違っても、入力は表示順のラベルの横に置かれる
+            object[] args = { Ui.C<DataGridView>(_settings, "DType_dgv"), null };
+            Ui.Call(_settings, "DgvToDt", args);
+            DataTable def = (DataTable)args[1];
+            def.ImportRow(def.Rows[0]);
+            def.Rows.RemoveAt(0);
+            using (CsvViewerForm viewer = new CsvViewerForm())
+            {
+                viewer.setDefInfo(def, new[] { csv }, true, 1);
+                viewer.Show();
+                Application.DoEvents();
+                inputsBesideLabels(viewer);
+            }
 
             View(f =>
             {
-                TextBox[] boxes = Ui.F<TextBox[]>(f, "scr_search_tbx");
-                foreach (Label lbl in Ui.F<Label[]>(f, "scr_search_lbl"))
-                {
-                    TextBox beside = boxes.Single(b => b.Top == lbl.Top && b.Left == lbl.Right);
-                    Assert.Equal(lbl.Tag, beside.Tag);
-                }
+                inputsBesideLabels(f);
                 Label no = Ui.F<Label[]>(f, "scr_search_lbl").Single(l => l.Text == "no");
                 Search(f, (string)no.Tag, "=", "2");
                 Ui.C<Button>(f, "search_btn").PerformClick();
