@@ -40,19 +40,19 @@ namespace CsvViewer
         {
             // データ型テーブル作成
             this.DType_dt = new System.Data.DataTable("DType");
-            // The Value column codes 0–8 are assumed to match the DTYPELST cases used throughout
-            // this class. Changing a number here breaks the switch mapping and the DType filters.
+            // The Value column holds the DTYPELST codes used throughout this class. The DType
+            // filters in DefinfoSelect compare them with the codes of 文字列 and 数値.
             this.DType_dt.Columns.Add("Display", typeof(string));
             this.DType_dt.Columns.Add("Value", typeof(int));
-            this.DType_dt.Rows.Add(new object[] { "文字列", 0 });
-            this.DType_dt.Rows.Add(new object[] { "数値", 1 });
-            this.DType_dt.Rows.Add(new object[] { "年月日", 2 });
-            this.DType_dt.Rows.Add(new object[] { "年月", 3 });
-            this.DType_dt.Rows.Add(new object[] { "和暦年月日", 4 });
-            this.DType_dt.Rows.Add(new object[] { "和暦年月", 5 });
-            this.DType_dt.Rows.Add(new object[] { "月日", 6 });
-            this.DType_dt.Rows.Add(new object[] { "時分秒", 7 });
-            this.DType_dt.Rows.Add(new object[] { "時分", 8 });
+            this.DType_dt.Rows.Add(new object[] { "文字列", (int)DTYPELST.STR });
+            this.DType_dt.Rows.Add(new object[] { "数値", (int)DTYPELST.INT });
+            this.DType_dt.Rows.Add(new object[] { "年月日", (int)DTYPELST.YMD });
+            this.DType_dt.Rows.Add(new object[] { "年月", (int)DTYPELST.YM });
+            this.DType_dt.Rows.Add(new object[] { "和暦年月日", (int)DTYPELST.WAYMD });
+            this.DType_dt.Rows.Add(new object[] { "和暦年月", (int)DTYPELST.WAYM });
+            this.DType_dt.Rows.Add(new object[] { "月日", (int)DTYPELST.MD });
+            this.DType_dt.Rows.Add(new object[] { "時分秒", (int)DTYPELST.HMS });
+            this.DType_dt.Rows.Add(new object[] { "時分", (int)DTYPELST.HM });
         }
 
         /// <summary>
@@ -190,10 +190,8 @@ namespace CsvViewer
             CultureInfo cJP = new System.Globalization.CultureInfo("ja-JP", true);
             // Assigning the Calendar only works on a writable culture, which a new CultureInfo is.
             // The era patterns "gg" and "y" need JapaneseCalendar; without it they would render
-            // Gregorian years. cUS is built here but never read.
+            // Gregorian years.
             cJP.DateTimeFormat.Calendar = new System.Globalization.JapaneseCalendar();
-            CultureInfo cUS = new System.Globalization.CultureInfo("en-US", true);
-            cUS.DateTimeFormat.Calendar = new System.Globalization.GregorianCalendar();
 
             Binding bi = null;
 
@@ -272,8 +270,6 @@ namespace CsvViewer
             // カレンダーの設定
             CultureInfo cJP = new System.Globalization.CultureInfo("ja-JP", true);
             cJP.DateTimeFormat.Calendar = new System.Globalization.JapaneseCalendar();
-            CultureInfo cUS = new System.Globalization.CultureInfo("en-US", true);
-            cUS.DateTimeFormat.Calendar = new System.Globalization.GregorianCalendar();
 
             // データ型により設定処理を変更する
             switch (p_dtype)
@@ -329,7 +325,7 @@ namespace CsvViewer
             switch (p_dtype)
             {
                 case (int)DTYPELST.INT://数値
-                    p_tbx.TextAlign = HorizontalAlignment.Right; ;
+                    p_tbx.TextAlign = HorizontalAlignment.Right;
                     break;
                 default:
                     break;
@@ -351,7 +347,7 @@ namespace CsvViewer
             {
                 case (int)DTYPELST.STR://文字列
                 case (int)DTYPELST.INT://数値
-                    ret = false; ;
+                    ret = false;
                     break;
                 default:
                     ret = true;
