@@ -135,14 +135,14 @@ namespace CsvViewer
                     foreach (DateTimePicker tmp_dtp in scr_search_dtp)
                     {
                         // Both date pickers start at the current date and time.
-                        tmp_dtp.Value = DateTime.Now.AddDays(0);
+                        tmp_dtp.Value = DateTime.Now;
                     }
                 }
                 if (scr_search_dtp2 != null && scr_search_dtp2.Length > 0)
                 {
                     foreach (DateTimePicker tmp_dtp in scr_search_dtp2)
                     {
-                        tmp_dtp.Value = DateTime.Now.AddDays(0);
+                        tmp_dtp.Value = DateTime.Now;
                     }
                 }
             }
@@ -465,12 +465,11 @@ namespace CsvViewer
                 
             }
 
-            int tmp_cnt = 0;
             for (int i = 0; i < scr_search_dtp.Length; i++)
             {
                 // The second pickers copy their look and format from the first pickers at the same
                 // index, so both show and parse dates the same way.
-                string itemname = string.Format("SD2_{0}", workrows[tmp_cnt]["ColName"]);
+                string itemname = string.Format("SD2_{0}", workrows[i]["ColName"]);
                 scr_search_dtp2[i] = new DateTimePicker();
                 scr_search_dtp2[i].Name = itemname;
                 scr_search_dtp2[i].Tag = scr_search_dtp[i].Tag;
@@ -485,8 +484,7 @@ namespace CsvViewer
                 // The second picker stays hidden until BETWEEN AND is chosen in
                 // scr_search_cbx_TextChanged.
                 scr_search_dtp2[i].Visible = false;
-                _csvdtype.setevent_wadtp2((int)workrows[tmp_cnt]["Dtype"], ref scr_search_dtp2[i]);
-                tmp_cnt++;
+                _csvdtype.setevent_wadtp2((int)workrows[i]["Dtype"], ref scr_search_dtp2[i]);
             }
         }
 
@@ -859,9 +857,9 @@ namespace CsvViewer
                                     _csvdtype.Csvdataset((int)_Definfo_dt.Rows[colloop]["DType"], itemname, ref _csv_dt, values[colloop]);
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
-                                string byMsg = ex.Message;
+                                // 何もしない
                             }
 
                         }
