@@ -113,7 +113,7 @@ namespace CsvViewer
             // 列追加
             DType_dgv.Columns.Add("ColInfo", "列情報");
             SearchKey = new DataGridViewCheckBoxColumn();
-            SearchKey.FillWeight = (float)120;
+            SearchKey.FillWeight = 120F;
             SearchKey.HeaderText = "検索キー指定";
             SearchKey.Name = "SearchKey";
             SearchKey.Width = 120;
@@ -121,14 +121,14 @@ namespace CsvViewer
             SearchKey.ValueType = typeof(bool);
             DType_dgv.Columns.Add(SearchKey);
             DType = new DataGridViewComboBoxColumn();
-            DType.FillWeight = (float)300;
+            DType.FillWeight = 300F;
             DType.HeaderText = "データ種類";
             DType.Name = "DType";
             DType.Width = 200;
             DType_dgv.Columns.Add(DType);
 
             Col_Sort = new DataGridViewComboBoxColumn();
-            Col_Sort.FillWeight = (float)70;
+            Col_Sort.FillWeight = 70F;
             Col_Sort.HeaderText = "ソート";
             Col_Sort.Name = "Col_Sort";
             Col_Sort.Resizable = DataGridViewTriState.True;
@@ -142,7 +142,7 @@ namespace CsvViewer
             DType_dgv.Columns["Col_SortOrder"].ValueType = typeof(Int32);
 
             DetailDisp = new DataGridViewCheckBoxColumn();
-            DetailDisp.FillWeight = (float)100;
+            DetailDisp.FillWeight = 100F;
             DetailDisp.HeaderText = "詳細表示";
             DetailDisp.Name = "DetailDisp";
             DetailDisp.Resizable = DataGridViewTriState.True;
@@ -322,8 +322,8 @@ namespace CsvViewer
             {
                 //↓押下時
                 //存在チェック
-                string cvsfname = string.Format("{0}\\{1}", this.Folder_Tbx.Text, this.FName_Tbx.Text);
-                if (File.Exists(cvsfname))
+                string csvfname = string.Format("{0}\\{1}", this.Folder_Tbx.Text, this.FName_Tbx.Text);
+                if (File.Exists(csvfname))
                 {
                     //存在した場合
                     if (this._initflag)
@@ -337,14 +337,14 @@ namespace CsvViewer
                     //CSVファイル一覧表示
                     //直でTextBoxに入力しても使用出来るようにしておく
                     fnames_tbx.Text = string.Empty;
-                    fnames_tbx.Text = cvsfname;
+                    fnames_tbx.Text = csvfname;
 
                     this.CsvFirstrowCheck();
                 }
                 else
                 {
                     //存在しなかった場合
-                    MessageBox.Show(string.Format("{0} 左記ファイルが見つかりません。", cvsfname),
+                    MessageBox.Show(string.Format("{0} 左記ファイルが見つかりません。", csvfname),
                                     "エラー",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
@@ -626,7 +626,7 @@ namespace CsvViewer
                     DType_dgv.Rows.Add();
                     DType_dgv.Rows[j].Cells["ColInfo"].Value = svinArray[j];
                     DType_dgv.Rows[j].Cells["SearchKey"].Value = false;
-                    DType_dgv.Rows[j].Cells["DType"].Value = 0;
+                    DType_dgv.Rows[j].Cells["DType"].Value = (int)DTYPELST.STR;
                     DType_dgv.Rows[j].Cells["DetailDisp"].Value = false;
                     DType_dgv.Rows[j].Cells["DType_Str"].Value = "文字列";
                     DType_dgv.Rows[j].Cells["no"].Value = j + 1;
@@ -646,13 +646,13 @@ namespace CsvViewer
                 string[] files = Directory.GetFiles(infodir, "*.xml", SearchOption.TopDirectoryOnly);
                 foreach (string fname in files)
                 {
-                    bool baref=false;
+                    bool headerumu=false;
                     int iCount = 0;
-                    if (this.getdefinitioninfo(fname, ref baref, ref iCount))
+                    if (this.getdefinitioninfo(fname, ref headerumu, ref iCount))
                     {
                         CsvInfo_dgv.Rows.Add();
                         CsvInfo_dgv.Rows[CsvInfo_dgv.Rows.Count-1].Cells["InfoName"].Value = Path.GetFileNameWithoutExtension(fname);
-                        if (baref)
+                        if (headerumu)
                         {
                             CsvInfo_dgv.Rows[CsvInfo_dgv.Rows.Count - 1].Cells["Headerumu"].Value = "有り";
                         }
@@ -687,11 +687,11 @@ namespace CsvViewer
                 DataRow[] selectdt = defInfo.regist_dt.Select("", "no ASC");
                 if (defInfo.csvHeader)
                 {
-                    Header_true_rbtn.Checked = true; ;
+                    Header_true_rbtn.Checked = true;
                 }
                 else
                 {
-                    Header_false_rbtn.Checked = true; ;
+                    Header_false_rbtn.Checked = true;
                 }
 
                 switch (defInfo.CharCode)
@@ -748,9 +748,9 @@ namespace CsvViewer
         /// </summary>
         /// <param name="p_fname"></param>
         /// <param name="p_headerumu"></param>
-        /// <param name="p_concount"></param>
+        /// <param name="p_colcount"></param>
         /// <returns></returns>
-        private bool getdefinitioninfo(string p_fname,ref bool p_headerumu,ref int p_concount)
+        private bool getdefinitioninfo(string p_fname,ref bool p_headerumu,ref int p_colcount)
         {
             bool ret = false;
             definitioninfo defInfo = null;
@@ -765,7 +765,7 @@ namespace CsvViewer
                 DataRow[] selectdt = defInfo.regist_dt.Select("", "no ASC");
                 p_headerumu = defInfo.csvHeader;
 
-                p_concount = selectdt.Length;
+                p_colcount = selectdt.Length;
 
                 ret = true;
             }
@@ -937,15 +937,15 @@ namespace CsvViewer
                 try
                 {
                     // After a delete, the cursor moves to the row above the deleted one. When the
-                    // first row is deleted, currwow becomes -1 and no row is selected.
-                    int currwow = this.CsvInfo_dgv.CurrentRow.Index;
-                    currwow--;
+                    // first row is deleted, currow becomes -1 and no row is selected.
+                    int currow = this.CsvInfo_dgv.CurrentRow.Index;
+                    currow--;
                     File.Delete(infPath);
                     this.getDefInfoList();
 
-                    if (0 <= currwow)
+                    if (0 <= currow)
                     {
-                        this.CsvInfo_dgv.CurrentCell = this.CsvInfo_dgv[0, currwow];
+                        this.CsvInfo_dgv.CurrentCell = this.CsvInfo_dgv[0, currow];
                     }
                 }
                 catch (Exception ex)
@@ -965,12 +965,11 @@ namespace CsvViewer
         /// <param name="e"></param>
         private void csvviewer_btn_Click(object sender, EventArgs e)
         {
-            Form CsvViewer_frm = new CsvViewerForm();
+            CsvViewerForm CsvViewer_frm = new CsvViewerForm();
             DataTable dtype_dt = null;
             // The result is ignored. On failure the viewer receives a partly filled table.
             this.DgvToDt(DType_dgv, ref dtype_dt);
-            string[] CsvFileNameArray = null;
-            CsvFileNameArray = new string[fnames_tbx.Lines.Length];
+            string[] CsvFileNameArray = new string[fnames_tbx.Lines.Length];
             // Every line of the list box is passed as a file path, in the order shown.
             Array.Copy(fnames_tbx.Lines,CsvFileNameArray, fnames_tbx.Lines.Length);
 
@@ -989,10 +988,10 @@ namespace CsvViewer
                 charcd = 2;
             }
 
-            ((CsvViewerForm)CsvViewer_frm).setDefInfo(dtype_dt,
-                                                      CsvFileNameArray,
-                                                      Header_true_rbtn.Checked, 
-                                                      charcd);
+            CsvViewer_frm.setDefInfo(dtype_dt,
+                                     CsvFileNameArray,
+                                     Header_true_rbtn.Checked, 
+                                     charcd);
 
             CsvViewer_frm.ShowDialog();
             CsvViewer_frm.Dispose();
@@ -1057,8 +1056,8 @@ namespace CsvViewer
         /// <param name="e"></param>
         private void help_btn_Click(object sender, EventArgs e)
         {
-            Form CsvHelp_frm = new CsvViewerHelpForm();
-            ((CsvViewerHelpForm)CsvHelp_frm).setPage(0);
+            CsvViewerHelpForm CsvHelp_frm = new CsvViewerHelpForm();
+            CsvHelp_frm.setPage(0);
             CsvHelp_frm.ShowDialog();
             CsvHelp_frm.Dispose();
         }
