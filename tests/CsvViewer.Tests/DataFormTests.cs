@@ -24,9 +24,9 @@ namespace CsvViewer.Tests
         /// <summary>列情報を設定する（列ごとに DType, 検索キー, 詳細表示）</summary>
         void Define(bool p_header, params object[] p_cols)
         {
-            Ui.C<RadioButton>(_settings, p_header ? "Header_true_rbtn" : "Header_false_rbtn").Checked = true;
-            Ui.C<Button>(_settings, "ColNameCopy_btn").PerformClick();
-            DataGridView dgv = Ui.C<DataGridView>(_settings, "DType_dgv");
+            Ui.Find<RadioButton>(_settings, p_header ? "Header_true_rbtn" : "Header_false_rbtn").Checked = true;
+            Ui.Find<Button>(_settings, "ColNameCopy_btn").PerformClick();
+            DataGridView dgv = Ui.Find<DataGridView>(_settings, "DType_dgv");
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 dgv.Rows[i].Cells["DType"].Value = p_cols[i * 3];
@@ -38,22 +38,22 @@ namespace CsvViewer.Tests
         /// <summary>ＣＳＶ表示でデータ画面を開いて確認する</summary>
         void View(Action<CsvViewerForm> p_check)
         {
-            Ui.Dialog(() => Ui.C<Button>(_settings, "csvviewer_btn").PerformClick(), f => p_check((CsvViewerForm)f));
+            Ui.Dialog(() => Ui.Find<Button>(_settings, "csvviewer_btn").PerformClick(), f => p_check((CsvViewerForm)f));
         }
 
         static DataView Rows(CsvViewerForm f)
         {
-            return Ui.F<DataTable>(f, "_csv_dt").DefaultView;
+            return Ui.Field<DataTable>(f, "_csv_dt").DefaultView;
         }
 
         static void Search(CsvViewerForm f, string p_col, string p_ope, string p_text = "", string p_text2 = "")
         {
-            Ui.F<ComboBox[]>(f, "scr_search_cbx").Single(c => p_col.Equals(c.Tag)).SelectedItem = p_ope;
-            TextBox tbx = (Ui.F<TextBox[]>(f, "scr_search_tbx") ?? new TextBox[0]).SingleOrDefault(c => p_col.Equals(c.Tag));
+            Ui.Field<ComboBox[]>(f, "scr_search_cbx").Single(c => p_col.Equals(c.Tag)).SelectedItem = p_ope;
+            TextBox tbx = (Ui.Field<TextBox[]>(f, "scr_search_tbx") ?? new TextBox[0]).SingleOrDefault(c => p_col.Equals(c.Tag));
             if (tbx != null)
             {
                 tbx.Text = p_text;
-                Ui.F<TextBox[]>(f, "scr_search_tbx2").Single(c => p_col.Equals(c.Tag)).Text = p_text2;
+                Ui.Field<TextBox[]>(f, "scr_search_tbx2").Single(c => p_col.Equals(c.Tag)).Text = p_text2;
             }
         }
 
@@ -64,9 +64,9 @@ namespace CsvViewer.Tests
             string csv2 = Ui.Csv("data2.csv", "id,name,price,day\n2,plain,abc,notadate\n");
             Ui.Call(_settings, "fnames_tbx_DragDrop", null,
                 new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { csv1, csv2 }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            Ui.C<RadioButton>(_settings, "charcd_utf8_rbtn").Checked = true;
+            Ui.Find<RadioButton>(_settings, "charcd_utf8_rbtn").Checked = true;
             Define(true, 1, false, false, 0, false, false, 1, false, false, 2, false, false);
-            DataGridView dgv = Ui.C<DataGridView>(_settings, "DType_dgv");
+            DataGridView dgv = Ui.Find<DataGridView>(_settings, "DType_dgv");
             dgv.Rows[0].Cells["Col_Sort"].Value = "asc";
             dgv.Rows[0].Cells["Col_SortOrder"].Value = 1;
             string[] titles = { "番号", "氏名", "価格", "日付" };
@@ -77,9 +77,9 @@ namespace CsvViewer.Tests
 
             View(f =>
             {
-                DataGridView list = Ui.C<DataGridView>(f, "scr_list_dgv");
-                Assert.Equal(csv1, Ui.C<Label>(f, "scr_Title_lbl").Text);
-                BindingNavigator bng = Ui.C<BindingNavigator>(f, "scr_list_bng");
+                DataGridView list = Ui.Find<DataGridView>(f, "scr_list_dgv");
+                Assert.Equal(csv1, Ui.Find<Label>(f, "scr_Title_lbl").Text);
+                BindingNavigator bng = Ui.Find<BindingNavigator>(f, "scr_list_bng");
                 Assert.Equal(string.Format(bng.CountItemFormat, 3), bng.CountItem.Text);
                 Assert.Equal(titles, list.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Assert.Equal(new object[] { 1m, 2m, 3m }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
@@ -97,14 +97,14 @@ namespace CsvViewer.Tests
             Ui.EnterFile(_settings, Ui.Csv("small.csv", "s,l\nx,xxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxx\n"));
             View(f =>
             {
-                DataGridView list = Ui.C<DataGridView>(f, "scr_list_dgv");
+                DataGridView list = Ui.Find<DataGridView>(f, "scr_list_dgv");
                 Assert.True(list.Columns[0].Width < list.Columns[1].Width);
             });
 
             Ui.EnterFile(_settings, Ui.Csv("large.csv", string.Concat(Enumerable.Repeat("x,xxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxx\n", 1001))));
             View(f =>
             {
-                DataGridView list = Ui.C<DataGridView>(f, "scr_list_dgv");
+                DataGridView list = Ui.Find<DataGridView>(f, "scr_list_dgv");
                 Assert.Equal(1001, list.Rows.Count);
                 Assert.All(list.Columns.Cast<DataGridViewColumn>(), c => Assert.Equal(150, c.Width));
                 // Mono draws a cell's text only in a row at least 4 px higher than the text
@@ -121,8 +121,8 @@ namespace CsvViewer.Tests
             Define(true, 1, true, false, 0, true, false, 2, true, false, 1, true, false, 0, true, false);
             Action<CsvViewerForm> inputsBesideLabels = f =>
             {
-                Panel pnl = Ui.C<Panel>(f, "scr_search_pnl");
-                foreach (Label lbl in Ui.F<Label[]>(f, "scr_search_lbl"))
+                Panel pnl = Ui.Find<Panel>(f, "scr_search_pnl");
+                foreach (Label lbl in Ui.Field<Label[]>(f, "scr_search_lbl"))
                 {
                     Control beside = pnl.Controls.Cast<Control>().Single(b => !(b is Label) && b.Top == lbl.Top && b.Left == lbl.Right);
                     Assert.Equal(lbl.Tag, beside.Tag);
@@ -130,7 +130,7 @@ namespace CsvViewer.Tests
             };
 
             // 定義の行の並びが表示順（no）と違っても、入力は表示順のラベルの横に置かれる
-            object[] args = { Ui.C<DataGridView>(_settings, "DType_dgv"), null };
+            object[] args = { Ui.Find<DataGridView>(_settings, "DType_dgv"), null };
             Ui.Call(_settings, "DgvToDt", args);
             DataTable def = (DataTable)args[1];
             def.ImportRow(def.Rows[0]);
@@ -146,9 +146,9 @@ namespace CsvViewer.Tests
             View(f =>
             {
                 inputsBesideLabels(f);
-                Label no = Ui.F<Label[]>(f, "scr_search_lbl").Single(l => l.Text == "no");
+                Label no = Ui.Field<Label[]>(f, "scr_search_lbl").Single(l => l.Text == "no");
                 Search(f, (string)no.Tag, "=", "2");
-                Ui.C<Button>(f, "search_btn").PerformClick();
+                Ui.Find<Button>(f, "search_btn").PerformClick();
                 Assert.Equal(new object[] { 2m }, Rows(f).Cast<DataRowView>().Select(r => r[0]));
             });
         }
@@ -161,7 +161,7 @@ namespace CsvViewer.Tests
 
             View(f =>
             {
-                Button search = Ui.C<Button>(f, "search_btn");
+                Button search = Ui.Find<Button>(f, "search_btn");
                 Func<string[]> found = () =>
                 {
                     search.PerformClick();
@@ -176,14 +176,14 @@ namespace CsvViewer.Tests
                 Assert.Equal(new[] { "5%off" }, found());
                 Search(f, "Cname1", "");
 
-                TextBox qty2 = Ui.F<TextBox[]>(f, "scr_search_tbx2").Single(c => "Cname2".Equals(c.Tag));
+                TextBox qty2 = Ui.Field<TextBox[]>(f, "scr_search_tbx2").Single(c => "Cname2".Equals(c.Tag));
                 Search(f, "Cname2", "BETWEEN AND", "15", "30");
                 Assert.True(qty2.Visible);
                 Assert.Equal(new[] { "it's", "50off" }, found());
                 Search(f, "Cname2", ">", "15");
                 Assert.False(qty2.Visible);
 
-                Ui.F<DateTimePicker[]>(f, "scr_search_dtp")[0].Value = new DateTime(2021, 1, 1);
+                Ui.Field<DateTimePicker[]>(f, "scr_search_dtp")[0].Value = new DateTime(2021, 1, 1);
                 Search(f, "Cname3", "<");
                 Assert.Equal(new[] { "it's" }, found());
 
@@ -202,17 +202,17 @@ namespace CsvViewer.Tests
 
             View(f =>
             {
-                TextBox[] details = Ui.F<TextBox[]>(f, "scr_detail_tbx");
-                ToolTip tip = Ui.F<ToolTip>(f, "tooltip");
+                TextBox[] details = Ui.Field<TextBox[]>(f, "scr_detail_tbx");
+                ToolTip tip = Ui.Field<ToolTip>(f, "tooltip");
                 Assert.Equal(new[] { "1", "first" }, details.Select(d => d.Text));
                 Assert.All(details, d => Assert.True(d.ReadOnly));
 
-                DataGridView list = Ui.C<DataGridView>(f, "scr_list_dgv");
+                DataGridView list = Ui.Find<DataGridView>(f, "scr_list_dgv");
                 list.CurrentCell = list.Rows[1].Cells[0];
                 Assert.Equal(new[] { "2", "second" }, details.Select(d => d.Text));
                 Assert.Equal("second", tip.GetToolTip(details[1]));
-                Assert.False(Ui.C<GroupBox>(f, "scr_search_gbx").Visible);
-                Assert.False(Ui.C<Button>(f, "search_btn").Enabled);
+                Assert.False(Ui.Find<GroupBox>(f, "scr_search_gbx").Visible);
+                Assert.False(Ui.Find<Button>(f, "search_btn").Enabled);
             });
         }
 
@@ -220,7 +220,7 @@ namespace CsvViewer.Tests
         public void NoDetailColumn_HidesDetailArea()
         {
             Ui.EnterFile(_settings, Ui.Csv("nodetail.csv", "id\n1\n"));
-            View(f => Assert.False(Ui.C<GroupBox>(f, "scr_detail_gbx").Visible));
+            View(f => Assert.False(Ui.Find<GroupBox>(f, "scr_detail_gbx").Visible));
         }
 
         [Fact]
@@ -229,16 +229,16 @@ namespace CsvViewer.Tests
             Ui.EnterFile(_settings, Ui.Csv("nav.csv", "a\nb\nc\nd\n"));
             View(f =>
             {
-                BindingSource bds = Ui.F<BindingSource>(f, "_bds");
-                Ui.F<ToolStripButton>(f, "bindingNavigatorMoveNextItem").PerformClick();
+                BindingSource bds = Ui.Field<BindingSource>(f, "_bds");
+                Ui.Field<ToolStripButton>(f, "bindingNavigatorMoveNextItem").PerformClick();
                 Assert.Equal(1, bds.Position);
-                Ui.F<ToolStripButton>(f, "bindingNavigatorMoveLastItem").PerformClick();
+                Ui.Field<ToolStripButton>(f, "bindingNavigatorMoveLastItem").PerformClick();
                 Assert.Equal(3, bds.Position);
-                Ui.F<ToolStripButton>(f, "bindingNavigatorMovePreviousItem").PerformClick();
+                Ui.Field<ToolStripButton>(f, "bindingNavigatorMovePreviousItem").PerformClick();
                 Assert.Equal(2, bds.Position);
-                Ui.F<ToolStripButton>(f, "bindingNavigatorMoveFirstItem").PerformClick();
+                Ui.Field<ToolStripButton>(f, "bindingNavigatorMoveFirstItem").PerformClick();
                 Assert.Equal(0, bds.Position);
-                ToolStripTextBox pos = Ui.F<ToolStripTextBox>(f, "bindingNavigatorPositionItem");
+                ToolStripTextBox pos = Ui.Field<ToolStripTextBox>(f, "bindingNavigatorPositionItem");
                 pos.Text = "3";
                 Ui.Call(pos.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal(2, bds.Position);
@@ -249,8 +249,8 @@ namespace CsvViewer.Tests
         public void Help_OpensAtDataPage()
         {
             Ui.EnterFile(_settings, Ui.Csv("help.csv", "a\n"));
-            View(f => Ui.Dialog(() => Ui.C<Button>(f, "help_btn").PerformClick(),
-                help => Assert.Equal(1, Ui.C<TabControl>(help, "help_tab").SelectedIndex)));
+            View(f => Ui.Dialog(() => Ui.Find<Button>(f, "help_btn").PerformClick(),
+                help => Assert.Equal(1, Ui.Find<TabControl>(help, "help_tab").SelectedIndex)));
         }
     }
 }

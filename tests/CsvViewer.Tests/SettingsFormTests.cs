@@ -37,7 +37,7 @@ namespace CsvViewer.Tests
 
         DataGridView InfoList
         {
-            get { return Ui.C<DataGridView>(_form, "CsvInfo_dgv"); }
+            get { return Ui.Find<DataGridView>(_form, "CsvInfo_dgv"); }
         }
 
         DataGridViewRow ListRow(string p_name)
@@ -49,8 +49,8 @@ namespace CsvViewer.Tests
         void Save(string p_name)
         {
             _defnames.Add(p_name);
-            Ui.C<TextBox>(_form, "definitioninfo_tbx").Text = p_name;
-            Ui.C<Button>(_form, "Regist_btn").PerformClick();
+            Ui.Find<TextBox>(_form, "definitioninfo_tbx").Text = p_name;
+            Ui.Find<Button>(_form, "Regist_btn").PerformClick();
         }
 
         [Fact]
@@ -71,8 +71,8 @@ namespace CsvViewer.Tests
 
             _form = Ui.OpenSettings();
 
-            Assert.StartsWith("Ver:", Ui.C<Label>(_form, "Version_lbl").Text);
-            TextBox fnames = Ui.C<TextBox>(_form, "fnames_tbx");
+            Assert.StartsWith("Ver:", Ui.Find<Label>(_form, "Version_lbl").Text);
+            TextBox fnames = Ui.Find<TextBox>(_form, "fnames_tbx");
             Assert.Equal("ここに\r\nドラッグ＆ドロップ", fnames.Text);
             Assert.Equal(28, fnames.Font.Size);
             DataGridViewRow row = ListRow("テスト_起動");
@@ -88,7 +88,7 @@ namespace CsvViewer.Tests
             string txt = Ui.Csv("drop.txt", "x\n");
             string other = Ui.Csv("drop2.csv", "id,name\n1,a\n");
             _form = Ui.OpenSettings();
-            TextBox fnames = Ui.C<TextBox>(_form, "fnames_tbx");
+            TextBox fnames = Ui.Find<TextBox>(_form, "fnames_tbx");
             Action<string[]> drop = files => Ui.Call(_form, "fnames_tbx_DragDrop", fnames,
                 new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
@@ -112,16 +112,16 @@ namespace CsvViewer.Tests
             string csv = Ui.Csv("refer.csv", "x,y\n1,2\n");
             _form = Ui.OpenSettings();
             // The dialog starts in the folder box's folder, not in the one Mono remembers (it may be gone)
-            Ui.C<TextBox>(_form, "Folder_Tbx").Text = Path.GetTempPath();
+            Ui.Find<TextBox>(_form, "Folder_Tbx").Text = Path.GetTempPath();
 
-            Ui.Dialog(() => Ui.C<Button>(_form, "Refer_btn").PerformClick(), dlg =>
+            Ui.Dialog(() => Ui.Find<Button>(_form, "Refer_btn").PerformClick(), dlg =>
             {
                 Ui.All(dlg).OfType<ComboBox>().Single(c => c.Text == string.Empty).Text = csv;
                 ((Button)dlg.AcceptButton).PerformClick();
             });
 
-            Assert.Equal(Path.GetDirectoryName(csv), Ui.C<TextBox>(_form, "Folder_Tbx").Text);
-            Assert.Equal("refer.csv", Ui.C<TextBox>(_form, "FName_Tbx").Text);
+            Assert.Equal(Path.GetDirectoryName(csv), Ui.Find<TextBox>(_form, "Folder_Tbx").Text);
+            Assert.Equal("refer.csv", Ui.Find<TextBox>(_form, "FName_Tbx").Text);
             Assert.Equal(new object[] { "x", "y" }, Ui.Column(_form, "ColInfo"));
         }
 
@@ -136,7 +136,7 @@ namespace CsvViewer.Tests
             Assert.Empty(Ui.Column(_form, "ColInfo"));
 
             Ui.EnterFile(_form, csv);
-            Assert.Equal(csv.Replace('/', '\\'), Ui.C<TextBox>(_form, "fnames_tbx").Text.Replace('/', '\\'));
+            Assert.Equal(csv.Replace('/', '\\'), Ui.Find<TextBox>(_form, "fnames_tbx").Text.Replace('/', '\\'));
             Assert.Equal(new object[] { "p", "q", "r", "s" }, Ui.Column(_form, "ColInfo"));
         }
 
@@ -150,12 +150,12 @@ namespace CsvViewer.Tests
             _form = Ui.OpenSettings();
 
             Ui.EnterFile(_form, bom);
-            Assert.True(Ui.C<RadioButton>(_form, "charcd_bom_rbtn").Checked);
+            Assert.True(Ui.Find<RadioButton>(_form, "charcd_bom_rbtn").Checked);
             Assert.Equal(new object[] { "名前", "値" }, Ui.Column(_form, "ColInfo"));
 
-            Ui.C<RadioButton>(_form, "sjis_rbtn").Checked = true;
+            Ui.Find<RadioButton>(_form, "sjis_rbtn").Checked = true;
             Ui.EnterFile(_form, sjis);
-            Assert.True(Ui.C<RadioButton>(_form, "charcd_sjis_rbtn").Checked);
+            Assert.True(Ui.Find<RadioButton>(_form, "charcd_sjis_rbtn").Checked);
             Assert.Equal(new object[] { "氏名", "住所" }, Ui.Column(_form, "ColInfo"));
 
             Ui.Dialog(() => Ui.EnterFile(_form, utf7),
@@ -168,8 +168,8 @@ namespace CsvViewer.Tests
         {
             _form = Ui.OpenSettings();
             Ui.EnterFile(_form, Ui.Csv("bulk.csv", "id,name,day\n"));
-            DataGridView dgv = Ui.C<DataGridView>(_form, "DType_dgv");
-            Action<string> click = name => Ui.C<Button>(_form, name).PerformClick();
+            DataGridView dgv = Ui.Find<DataGridView>(_form, "DType_dgv");
+            Action<string> click = name => Ui.Find<Button>(_form, name).PerformClick();
 
             Assert.Equal(9, ((DataTable)((DataGridViewComboBoxColumn)dgv.Columns["DType"]).DataSource).Rows.Count);
             Assert.Equal(new object[] { "", "asc", "desc" }, ((DataGridViewComboBoxColumn)dgv.Columns["Col_Sort"]).Items.Cast<object>().ToArray());
@@ -211,7 +211,7 @@ namespace CsvViewer.Tests
             Save(string.Empty);
             Assert.Null(ListRow(string.Empty));
 
-            Ui.C<RadioButton>(_form, "Header_true_rbtn").Checked = true;
+            Ui.Find<RadioButton>(_form, "Header_true_rbtn").Checked = true;
             Save("テスト_保存");
 
             Assert.True(File.Exists(DefPath("テスト_保存")));
@@ -226,16 +226,16 @@ namespace CsvViewer.Tests
         {
             _form = Ui.OpenSettings();
             Ui.EnterFile(_form, Ui.Csv("load.csv", "id,name,day\n"));
-            DataGridView dgv = Ui.C<DataGridView>(_form, "DType_dgv");
+            DataGridView dgv = Ui.Find<DataGridView>(_form, "DType_dgv");
             dgv.Rows[0].Cells["DType"].Value = 1;
             dgv.Rows[0].Cells["SearchKey"].Value = true;
             dgv.Rows[0].Cells["Col_Sort"].Value = "desc";
             dgv.Rows[0].Cells["Col_SortOrder"].Value = 1;
             dgv.Rows[2].Cells["DType"].Value = 2;
             dgv.Rows[2].Cells["DetailDisp"].Value = true;
-            Ui.C<Button>(_form, "ColNameAuto_btn").PerformClick();
-            Ui.C<RadioButton>(_form, "Header_true_rbtn").Checked = true;
-            Ui.C<RadioButton>(_form, "charcd_utf8_rbtn").Checked = true;
+            Ui.Find<Button>(_form, "ColNameAuto_btn").PerformClick();
+            Ui.Find<RadioButton>(_form, "Header_true_rbtn").Checked = true;
+            Ui.Find<RadioButton>(_form, "charcd_utf8_rbtn").Checked = true;
             Save("テスト_読込");
             _form.Close();
 
@@ -252,7 +252,7 @@ namespace CsvViewer.Tests
                     Ui.Call(InfoList, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, InfoList.CurrentRow.Index));
                 }
 
-                Assert.Equal("テスト_読込", Ui.C<TextBox>(_form, "definitioninfo_tbx").Text);
+                Assert.Equal("テスト_読込", Ui.Find<TextBox>(_form, "definitioninfo_tbx").Text);
                 Assert.Equal(new object[] { "id", "name", "day" }, Ui.Column(_form, "ColInfo"));
                 Assert.Equal(new object[] { 1, 0, 2 }, Ui.Column(_form, "DType"));
                 Assert.Equal(new object[] { true, false, false }, Ui.Column(_form, "SearchKey"));
@@ -260,8 +260,8 @@ namespace CsvViewer.Tests
                 Assert.Equal("desc", Ui.Column(_form, "Col_Sort")[0]);
                 Assert.Equal(1, Ui.Column(_form, "Col_SortOrder")[0]);
                 Assert.Equal(new object[] { "列1", "列2", "列3" }, Ui.Column(_form, "Title_Str"));
-                Assert.True(Ui.C<RadioButton>(_form, "Header_true_rbtn").Checked);
-                Assert.True(Ui.C<RadioButton>(_form, "charcd_utf8_rbtn").Checked);
+                Assert.True(Ui.Find<RadioButton>(_form, "Header_true_rbtn").Checked);
+                Assert.True(Ui.Find<RadioButton>(_form, "charcd_utf8_rbtn").Checked);
                 _form.Close();
             }
             _form = null;
@@ -278,7 +278,7 @@ namespace CsvViewer.Tests
             string name = ListRow("テスト_削除1").Index < ListRow("テスト_削除2").Index ? "テスト_削除2" : "テスト_削除1";
             int index = ListRow(name).Index;
             InfoList.CurrentCell = InfoList[0, index];
-            Button del = Ui.C<Button>(_form, "definfodel_btn");
+            Button del = Ui.Find<Button>(_form, "definfodel_btn");
 
             Ui.Dialog(() => del.PerformClick(), box => box.DialogResult = DialogResult.No);
             Assert.True(File.Exists(DefPath(name)));
@@ -297,10 +297,10 @@ namespace CsvViewer.Tests
         public void Help_OpensAtSettingsPage()
         {
             _form = Ui.OpenSettings();
-            Ui.Dialog(() => Ui.C<Button>(_form, "help_btn").PerformClick(), help =>
+            Ui.Dialog(() => Ui.Find<Button>(_form, "help_btn").PerformClick(), help =>
             {
                 Assert.IsType<CsvViewerHelpForm>(help);
-                Assert.Equal(0, Ui.C<TabControl>(help, "help_tab").SelectedIndex);
+                Assert.Equal(0, Ui.Find<TabControl>(help, "help_tab").SelectedIndex);
             });
         }
     }

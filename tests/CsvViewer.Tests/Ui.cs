@@ -34,7 +34,7 @@ namespace CsvViewer.Tests
             return f;
         }
 
-        internal static T C<T>(Control p_root, string p_name) where T : Control
+        internal static T Find<T>(Control p_root, string p_name) where T : Control
         {
             return (T)p_root.Controls.Find(p_name, true).Single();
         }
@@ -51,7 +51,7 @@ namespace CsvViewer.Tests
             }
         }
 
-        internal static T F<T>(object p_obj, string p_field)
+        internal static T Field<T>(object p_obj, string p_field)
         {
             return (T)p_obj.GetType().GetField(p_field, Any).GetValue(p_obj);
         }
@@ -74,8 +74,8 @@ namespace CsvViewer.Tests
         /// <summary>フォルダー・ファイル名を入力してEnter</summary>
         internal static void EnterFile(Form p_form, string p_path)
         {
-            C<TextBox>(p_form, "Folder_Tbx").Text = Path.GetDirectoryName(p_path);
-            TextBox fname = C<TextBox>(p_form, "FName_Tbx");
+            Find<TextBox>(p_form, "Folder_Tbx").Text = Path.GetDirectoryName(p_path);
+            TextBox fname = Find<TextBox>(p_form, "FName_Tbx");
             fname.Text = Path.GetFileName(p_path);
             Call(fname, "OnKeyPress", new KeyPressEventArgs('\r'));
         }
@@ -124,13 +124,13 @@ namespace CsvViewer.Tests
         /// <summary>メッセージボックスの本文（Monoのメッセージボックスはフォーム）</summary>
         internal static string MessageText(Form p_box)
         {
-            return F<string>(p_box, "msgbox_text");
+            return Field<string>(p_box, "msgbox_text");
         }
 
         /// <summary>列情報グリッドの列の値</summary>
         internal static object[] Column(Form p_form, string p_col)
         {
-            DataGridView dgv = C<DataGridView>(p_form, "DType_dgv");
+            DataGridView dgv = Find<DataGridView>(p_form, "DType_dgv");
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[p_col].Value).ToArray();
         }
     }
